@@ -1,0 +1,10 @@
+using System;
+
+namespace Dalmevan.Sauce.Internal.CrossPromo
+{
+	[Serializable]
+	public class CrossPromoSettings
+	{
+		public string UrlScheme;
+	}
+}

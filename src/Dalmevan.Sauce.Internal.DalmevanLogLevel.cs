@@ -1,0 +1,7 @@
+namespace Dalmevan.Sauce.Internal
+{
+	public enum DalmevanLogLevel
+	{
+		DEBUG
+	}
+}

@@ -1,0 +1,13 @@
+// Stands in for Unity's Debug: the console is standard output.
+using System;
+
+namespace UnityEngine
+{
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			Console.WriteLine(message);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+// Stands in for Unity IAP's product types.
+namespace UnityEngine.Purchasing
+{
+	public enum ProductType
+	{
+		Consumable,
+		NonConsumable
+	}
+}
