@@ -1,4 +1,4 @@
-// Stands in for Unity's Color: four float components, alpha 1 unless given.
+// Stands in for Unity's Color: four float components, alpha always 1 from the (r, g, b) constructor.
 using System.Globalization;
 
 namespace UnityEngine
