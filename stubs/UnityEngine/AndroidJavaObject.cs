@@ -5,11 +5,11 @@ using System.Globalization;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		private readonly string className;
 
-		private readonly CultureInfo locale;
+		private CultureInfo locale;
 
 		internal AndroidJavaObject(string className, CultureInfo locale)
 		{
@@ -35,6 +35,12 @@ namespace UnityEngine
 				return (T)(object)country;
 			}
 			throw new NotSupportedException("The Java stand-in has no method " + this.className + "." + methodName);
+		}
+
+		// Releases the object, as the Java reference is released on a device; later calls throw.
+		public void Dispose()
+		{
+			this.locale = null;
 		}
 	}
 

@@ -126,8 +126,8 @@ namespace Dalmevan.Sauce.Internal.GDPR.Utils
         /// </summary>
         public static string GetLocale()
         {
-            AndroidJavaClass localeClass = new AndroidJavaClass("java.util.Locale");
-            AndroidJavaObject localeObject = localeClass.CallStatic<AndroidJavaObject>("getDefault", new object[] { });
+            using AndroidJavaClass localeClass = new AndroidJavaClass("java.util.Locale");
+            using AndroidJavaObject localeObject = localeClass.CallStatic<AndroidJavaObject>("getDefault", new object[] { });
             string country = localeObject.Call<string>("getCountry", new object[] { });
             return country;
         }
