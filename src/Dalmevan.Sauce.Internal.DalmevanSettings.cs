@@ -57,26 +57,11 @@ namespace Dalmevan.Sauce.Internal
 			Debug.Log(text);
 			text = "MixpanelDevToken: " + this.MixpanelDevToken + "\n";
 			Debug.Log(text);
-			text = string.Concat(new object[]
-			{
-				"MixpanelUsersPercent: ",
-				this.MixpanelUsersPercent,
-				"\n"
-			});
+			text = "MixpanelUsersPercent: " + this.MixpanelUsersPercent + "\n";
 			Debug.Log(text);
-			text = string.Concat(new object[]
-			{
-				"MixpanelUsersPercentPerCohort: ",
-				this.MixpanelUsersPercentPerCohort,
-				"\n"
-			});
+			text = "MixpanelUsersPercentPerCohort: " + this.MixpanelUsersPercentPerCohort + "\n";
 			Debug.Log(text);
-			text = string.Concat(new object[]
-			{
-				"MixpanelUsersPercentForPeople: ",
-				this.MixpanelUsersPercentForPeople,
-				"\n"
-			});
+			text = "MixpanelUsersPercentForPeople: " + this.MixpanelUsersPercentForPeople + "\n";
 			Debug.Log(text);
 			text = "GameAnalyticsIosGameKey: " + this.GameAnalyticsIosGameKey + "\n";
 			Debug.Log(text);
@@ -133,44 +118,16 @@ namespace Dalmevan.Sauce.Internal
 			Debug.Log(text);
 			text = "IgnoreTheGoogleKeyError: " + this.IgnoreTheGoogleKeyError.ToString() + "\n";
 			Debug.Log(text);
-			text = string.Concat(new string[]
-			{
-				"IosAdUnits: [",
-				this.IosAdUnits.BannerAdUnit,
-				", ",
-				this.IosAdUnits.InterstitialAdUnit,
-				", ",
-				this.IosAdUnits.RewardedVideoAdUnit,
-				"]\n"
-			});
+			text = "IosAdUnits: [" + this.IosAdUnits.BannerAdUnit + ", " + this.IosAdUnits.InterstitialAdUnit + ", " + this.IosAdUnits.RewardedVideoAdUnit + "]\n";
 			Debug.Log(text);
-			text = string.Concat(new string[]
-			{
-				"AndroidAdUnits: [",
-				this.AndroidAdUnits.BannerAdUnit,
-				", ",
-				this.AndroidAdUnits.InterstitialAdUnit,
-				", ",
-				this.AndroidAdUnits.RewardedVideoAdUnit,
-				"]\n"
-			});
+			text = "AndroidAdUnits: [" + this.AndroidAdUnits.BannerAdUnit + ", " + this.AndroidAdUnits.InterstitialAdUnit + ", " + this.AndroidAdUnits.RewardedVideoAdUnit + "]\n";
 			Debug.Log(text);
 			text = "DebugForcedCohort: " + this.DebugForcedCohort.index + "\n";
 			Debug.Log(text);
 			text = "Products: [";
 			foreach (ProductDescriptor productDescriptor in this.Products)
 			{
-				text = string.Concat(new object[]
-				{
-					text,
-					"{",
-					productDescriptor.PriceInUSD,
-					", ",
-					productDescriptor.ProductId,
-					", ",
-					productDescriptor.Type.ToString(),
-					"}, "
-				});
+				text = text + "{" + productDescriptor.PriceInUSD + ", " + productDescriptor.ProductId + ", " + productDescriptor.Type.ToString() + "}, ";
 			}
 			text += "]\n";
 			Debug.Log(text);
